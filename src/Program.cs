@@ -68,6 +68,7 @@ namespace AMMTest
 
       try
       {
+        if (!File.Exists("..\\..\\AMMTEST.INP")) throw new FileNotFoundException();
         File.Delete("..\\..\\AMMTEST.INP");
         log.AppendLine("4. LOI: Co the xoa file trong AMM");
       }
